@@ -375,7 +375,7 @@ namespace ActionCS
         }
 
         // 文書起動要求送信ボタン押下時処理
-        private void btSend_Click( object sender, EventArgs e )
+        private void btSend_Click( object objSender, EventArgs e )
         {
             // 送信項目が無いと実行を拒否する
             String  str;
