@@ -482,9 +482,9 @@ namespace ActionCS
             {
                 if ( m_CmdAutoExitFlg )
                 {
-                    // The exit delay is scaled by 100 and later passed to Thread.Sleep as
-                    // milliseconds. The default of 10 gives 1000 ms, and "/e=3" gives 300 ms.
-                    m_SleepCnt = m_ExitDelay * 100;
+                    // The exit delay is in seconds and Thread.Sleep takes milliseconds, so it is
+                    // scaled by 1000. The default of 10 gives 10 s, and "/e=3" gives 3 s.
+                    m_SleepCnt = m_ExitDelay * 1000;
                     // The send path reuses the exit button's handler, so the delay, sound,
                     // one-second wait and Close all run as they do for a manual exit.
                     btCancel.PerformClick();

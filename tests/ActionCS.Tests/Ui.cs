@@ -70,6 +70,18 @@ namespace ActionCS.Tests
             return seen;
         }
 
+        // What one connection to the listener carried, decoded as the receivers do.
+        public static string Receive( System.Net.Sockets.TcpListener listener, int timeoutMs = 5000 )
+        {
+            var accept = listener.AcceptTcpClientAsync();
+            Assert.True( accept.Wait( timeoutMs ), "nothing connected" );
+            using ( var client = accept.Result )
+            using ( var reader = new System.IO.StreamReader( client.GetStream(), System.Text.Encoding.GetEncoding( "shift_jis" ) ) )
+            {
+                return reader.ReadToEnd();
+            }
+        }
+
         static IEnumerable<Form> GetOpen()
         {
             foreach ( Form f in Application.OpenForms ) { yield return f; }

@@ -1,0 +1,168 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ActionCS.Tests
+{
+    public class SendTests
+    {
+        // Fills Form1's controls as a user would.
+        static void Fill( Form1 form, int mode, string host, int port, bool document, int docnum, int toolnum, bool message, string text )
+        {
+            Ui.Get<RadioButton>( form, mode == 1 ? "raSendSelect1" : "raSendSelect2" ).Checked = true;
+            Ui.Get<TextBox>( form, "txHostName" ).Text = host;
+            Ui.Get<NumericUpDown>( form, "nuPortNum" ).Value = port;
+            Ui.Get<CheckBox>( form, "ckReqDocument" ).Checked = document;
+            Ui.Get<NumericUpDown>( form, "nuDocNum" ).Value = docnum;
+            Ui.Get<NumericUpDown>( form, "nuToolNum" ).Value = toolnum;
+            Ui.Get<CheckBox>( form, "ckReqMessage" ).Checked = message;
+            Ui.Get<TextBox>( form, "txMessage" ).Text = text;
+        }
+
+        // Fills the form, sends with 送信, and returns the dialogs seen.
+        static System.Collections.Generic.List<string> Send( Form1 form, int mode, string host, int port,
+            bool document, int docnum, int toolnum, bool message, string text )
+        {
+            Fill( form, mode, host, port, document, docnum, toolnum, message, text );
+            return Ui.Dialogs( () => Ui.Get<Button>( form, "btSend" ).PerformClick() );
+        }
+
+        static string Sender( Form1 form )
+        {
+            return Ui.Get<CKankyou>( form, "kankyou" ).SenderName;
+        }
+
+        [Fact]
+        public void AlarmAcc_SendsDocumentAndMessage()
+        {
+            Ui.Run( () =>
+            {
+                var listener = new TcpListener( IPAddress.Loopback, 0 );
+                listener.Start();
+                Form1 form = Ui.Show();
+                var seen = Send( form, 1, "127.0.0.1", ( (IPEndPoint)listener.LocalEndpoint ).Port, true, 5, 2, true, "警報テスト" );
+
+                Assert.Empty( seen );
+                Assert.Equal( "#lOGIC=1$lOGIC#Sender=" + Sender( form ) + "\n#Message=警報テスト\n#Level=05\n", Ui.Receive( listener ) );
+                listener.Stop();
+                form.Dispose();
+            } );
+        }
+
+        [Fact]
+        public void DocLaunCS_SendsDocumentAndToolWithoutMessage()
+        {
+            Ui.Run( () =>
+            {
+                var listener = new TcpListener( IPAddress.Loopback, 0 );
+                listener.Start();
+                Form1 form = Ui.Show();
+                Send( form, 2, "127.0.0.1", ( (IPEndPoint)listener.LocalEndpoint ).Port, true, 1234, 3, false, "送らない" );
+
+                Assert.Equal( "#lOGIC=2$lOGIC#sENDER=" + Sender( form ) + "$sENDER#tOOLNUM=3$tOOLNUM#lEVEL=1234$lEVEL", Ui.Receive( listener ) );
+                listener.Stop();
+                form.Dispose();
+            } );
+        }
+
+        [Fact]
+        public void AlarmAcc_DocumentOutOfRange_SendsTheMessageAlone()
+        {
+            Ui.Run( () =>
+            {
+                var listener = new TcpListener( IPAddress.Loopback, 0 );
+                listener.Start();
+                Form1 form = Ui.Show();
+                Send( form, 1, "127.0.0.1", ( (IPEndPoint)listener.LocalEndpoint ).Port, true, 50, 0, true, "範囲外" );
+
+                Assert.Equal( "#lOGIC=1$lOGIC#Sender=" + Sender( form ) + "\n#Message=範囲外\n#Level=\n", Ui.Receive( listener ) );
+                listener.Stop();
+                form.Dispose();
+            } );
+        }
+
+        [Fact]
+        public void EmptyHost_WarnsAndSendsNothing()
+        {
+            Ui.Run( () =>
+            {
+                var listener = new TcpListener( IPAddress.Loopback, 0 );
+                listener.Start();
+                Form1 form = Ui.Show();
+                var seen = Send( form, 2, "", ( (IPEndPoint)listener.LocalEndpoint ).Port, true, 1, 1, true, "x" );
+
+                Assert.Equal( new[] { "指定未完" }, seen );
+                Assert.False( listener.Pending() );
+                listener.Stop();
+                form.Dispose();
+            } );
+        }
+
+        [Fact]
+        public void NothingListening_ShowsTheSendError()
+        {
+            Ui.Run( () =>
+            {
+                var listener = new TcpListener( IPAddress.Loopback, 0 );
+                listener.Start();
+                int port = ( (IPEndPoint)listener.LocalEndpoint ).Port;
+                listener.Stop();
+                Form1 form = Ui.Show();
+                var seen = Send( form, 1, "127.0.0.1", port, false, 0, 0, true, "x" );
+
+                Assert.Equal( new[] { "送信エラー" }, seen );
+                form.Dispose();
+            } );
+        }
+
+        // /e=N: after a successful send the window closes N seconds later (then the sound's second).
+        [Fact]
+        public void AutoExit_WaitsTheDelayInSeconds()
+        {
+            Ui.Run( () =>
+            {
+                var listener = new TcpListener( IPAddress.Loopback, 0 );
+                listener.Start();
+                Form1 form = Ui.Show();
+                Ui.Set( form, "m_CmdAutoExitFlg", true );
+                Ui.Set( form, "m_ExitDelay", 1 );
+                var watch = Stopwatch.StartNew();
+                Send( form, 2, "127.0.0.1", ( (IPEndPoint)listener.LocalEndpoint ).Port, false, 0, 0, true, "x" );
+
+                Assert.True( watch.ElapsedMilliseconds >= 2000, watch.ElapsedMilliseconds + " ms" );
+                Assert.False( form.Visible );
+                listener.Stop();
+            } );
+        }
+
+        // The program as users run it: a saved definition file, sent at once, closed by itself.
+        [Fact]
+        public void CommandLine_SendsTheFileAndExits()
+        {
+            string actn = Path.Combine( Path.GetTempPath(), "cmdline-test.actn" );
+            var listener = new TcpListener( IPAddress.Loopback, 0 );
+            listener.Start();
+            Ui.Run( () =>
+            {
+                Form1 form = Ui.Show();
+                Fill( form, 2, "127.0.0.1", ( (IPEndPoint)listener.LocalEndpoint ).Port, false, 0, 0, true, "自動送信" );
+                Assert.Equal( 0, Ui.Call( form, "ActnWrite", actn ) );
+                form.Dispose();
+            } );
+
+            // xunit runs a shadow copy of the assemblies: start the built program itself
+            string exe = new Uri( typeof( Form1 ).Assembly.CodeBase ).LocalPath;
+            using ( var proc = Process.Start( new ProcessStartInfo( "mono", "\"" + exe + "\" \"" + actn + "\" /g /e=0" ) { UseShellExecute = false } ) )
+            {
+                string got = Ui.Receive( listener, 30000 );
+                Assert.True( proc.WaitForExit( 20000 ), "the program did not close" );
+                Assert.EndsWith( "$sENDER#mESSAGE=自動送信$mESSAGE", got );
+            }
+            listener.Stop();
+        }
+    }
+}
