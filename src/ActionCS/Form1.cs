@@ -1175,11 +1175,16 @@ namespace ActionCS
                     {
                         Proc.StartInfo.Arguments = kankyou.ToolFileMg.ToolParaSw.Replace( "%", path );
                     }
-                    // Mado 1 starts the tool minimised, 2 maximised, and any other value normal.
+                    // Mado follows structTOOL: 0 starts the tool minimised, 2 maximised, 3 hidden,
+                    // and any other value normal.
                     switch ( kankyou.ToolFileMg.Mado )
                     {
-                        case 1:
+                        case 0:
                             Proc.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Minimized;
+                            break;
+
+                        case 3:
+                            Proc.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
                             break;
 
                         case 2:
