@@ -143,8 +143,9 @@ namespace ActionCS.Tests
                     bw.Write( "ActionCS_001" ); bw.Write( 30 ); bw.Write( 40 ); bw.Write( "/srv/old" );
                 }
                 CKankyou kankyou = null;
-                var seen = Ui.Dialogs( () => kankyou = new CKankyou() );
-                File.Delete( cfg );     // the next start would show the notice again
+                System.Collections.Generic.List<string> seen;
+                try { seen = Ui.Dialogs( () => kankyou = new CKankyou() ); }
+                finally { File.Delete( cfg ); }     // the next start would show the notice again
 
                 Assert.Equal( new[] { "バージョンアップ お知らせメッセージ" }, seen );
                 Assert.Equal( 30, kankyou.LeftPos );

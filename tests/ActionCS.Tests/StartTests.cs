@@ -43,5 +43,19 @@ namespace ActionCS.Tests
                 form.Dispose();
             } );
         }
+
+        // Mono here has no handler for the page's URL: the failure ends in the handler's beep.
+        [Fact]
+        public void SupportPage_FailureToOpenIsCaught()
+        {
+            Ui.Run( () =>
+            {
+                Form1 form = Ui.Show();
+                var seen = Ui.Dialogs( () => Ui.Get<ToolStripMenuItem>( form, "meSupportWebPage" ).PerformClick() );
+                Assert.Empty( seen );
+                Assert.True( form.Visible );
+                form.Dispose();
+            } );
+        }
     }
 }
