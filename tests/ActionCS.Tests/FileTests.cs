@@ -8,14 +8,16 @@ namespace ActionCS.Tests
     {
         static readonly string[] Texts = { "txHostName", "txMessage", "txMemo" };
         static readonly string[] Numbers = { "nuPortNum", "nuDocNum", "nuToolNum" };
-        static readonly string[] Checks = { "ckReqDocument", "ckReqMessage", "raSendSelect1", "raSendSelect2" };
+        static readonly string[] Checks = { "ckReqDocument", "ckReqMessage" };
+        static readonly string[] Modes = { "raSendSelect1", "raSendSelect2" };
 
         static string Fields( Form1 form )
         {
             string all = "";
             foreach ( string n in Texts ) { all += n + "=" + Ui.Get<TextBox>( form, n ).Text + ";"; }
             foreach ( string n in Numbers ) { all += n + "=" + Ui.Get<NumericUpDown>( form, n ).Value + ";"; }
-            foreach ( string n in Checks ) { all += n + "=" + Ui.Get<ButtonBase>( form, n ).GetType().GetProperty( "Checked" ).GetValue( Ui.Get<ButtonBase>( form, n ) ) + ";"; }
+            foreach ( string n in Checks ) { all += n + "=" + Ui.Get<CheckBox>( form, n ).Checked + ";"; }
+            foreach ( string n in Modes ) { all += n + "=" + Ui.Get<RadioButton>( form, n ).Checked + ";"; }
             return all;
         }
 

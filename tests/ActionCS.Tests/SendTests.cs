@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -24,82 +25,66 @@ namespace ActionCS.Tests
         }
 
         // Fills the form, sends with 送信, and returns the dialogs seen.
-        static System.Collections.Generic.List<string> Send( Form1 form, int mode, string host, int port,
+        static List<string> Send( Form1 form, int mode, string host, int port,
             bool document, int docnum, int toolnum, bool message, string text )
         {
             Fill( form, mode, host, port, document, docnum, toolnum, message, text );
             return Ui.Dialogs( () => Ui.Get<Button>( form, "btSend" ).PerformClick() );
         }
 
-        static string Sender( Form1 form )
+        static int Port( TcpListener listener )
         {
-            return Ui.Get<CKankyou>( form, "kankyou" ).SenderName;
+            return ( (IPEndPoint)listener.LocalEndpoint ).Port;
+        }
+
+        // Sends through a shown Form1 to a listener on 127.0.0.1; returns the dialogs seen, what
+        // arrived (null for nothing) and the form's sender name.
+        static ( List<string> Seen, string Received, string Sender ) Exchange( int mode, string host,
+            bool document, int docnum, int toolnum, bool message, string text )
+        {
+            var result = ( Seen: (List<string>)null, Received: (string)null, Sender: (string)null );
+            var listener = new TcpListener( IPAddress.Loopback, 0 );
+            listener.Start();
+            Ui.Run( () =>
+            {
+                Form1 form = Ui.Show();
+                result.Seen = Send( form, mode, host, Port( listener ), document, docnum, toolnum, message, text );
+                result.Sender = Ui.Get<CKankyou>( form, "kankyou" ).SenderName;
+                form.Dispose();
+            } );
+            if ( listener.Pending() ) { result.Received = Ui.Receive( listener ); }
+            listener.Stop();
+            return result;
         }
 
         [Fact]
         public void AlarmAcc_SendsDocumentAndMessage()
         {
-            Ui.Run( () =>
-            {
-                var listener = new TcpListener( IPAddress.Loopback, 0 );
-                listener.Start();
-                Form1 form = Ui.Show();
-                var seen = Send( form, 1, "127.0.0.1", ( (IPEndPoint)listener.LocalEndpoint ).Port, true, 5, 2, true, "警報テスト" );
-
-                Assert.Empty( seen );
-                Assert.Equal( "#lOGIC=1$lOGIC#Sender=" + Sender( form ) + "\n#Message=警報テスト\n#Level=05\n", Ui.Receive( listener ) );
-                listener.Stop();
-                form.Dispose();
-            } );
+            var sent = Exchange( 1, "127.0.0.1", true, 5, 2, true, "警報テスト" );
+            Assert.Empty( sent.Seen );
+            Assert.Equal( "#lOGIC=1$lOGIC#Sender=" + sent.Sender + "\n#Message=警報テスト\n#Level=05\n", sent.Received );
         }
 
         [Fact]
         public void DocLaunCS_SendsDocumentAndToolWithoutMessage()
         {
-            Ui.Run( () =>
-            {
-                var listener = new TcpListener( IPAddress.Loopback, 0 );
-                listener.Start();
-                Form1 form = Ui.Show();
-                Send( form, 2, "127.0.0.1", ( (IPEndPoint)listener.LocalEndpoint ).Port, true, 1234, 3, false, "送らない" );
-
-                Assert.Equal( "#lOGIC=2$lOGIC#sENDER=" + Sender( form ) + "$sENDER#tOOLNUM=3$tOOLNUM#lEVEL=1234$lEVEL", Ui.Receive( listener ) );
-                listener.Stop();
-                form.Dispose();
-            } );
+            var sent = Exchange( 2, "127.0.0.1", true, 1234, 3, false, "送らない" );
+            Assert.Equal( "#lOGIC=2$lOGIC#sENDER=" + sent.Sender + "$sENDER#tOOLNUM=3$tOOLNUM#lEVEL=1234$lEVEL", sent.Received );
         }
 
         [Fact]
         public void AlarmAcc_DocumentOutOfRange_SendsTheMessageAlone()
         {
-            Ui.Run( () =>
-            {
-                var listener = new TcpListener( IPAddress.Loopback, 0 );
-                listener.Start();
-                Form1 form = Ui.Show();
-                Send( form, 1, "127.0.0.1", ( (IPEndPoint)listener.LocalEndpoint ).Port, true, 50, 0, true, "範囲外" );
-
-                Assert.Equal( "#lOGIC=1$lOGIC#Sender=" + Sender( form ) + "\n#Message=範囲外\n#Level=\n", Ui.Receive( listener ) );
-                listener.Stop();
-                form.Dispose();
-            } );
+            var sent = Exchange( 1, "127.0.0.1", true, 50, 0, true, "範囲外" );
+            Assert.Equal( "#lOGIC=1$lOGIC#Sender=" + sent.Sender + "\n#Message=範囲外\n#Level=\n", sent.Received );
         }
 
         [Fact]
         public void EmptyHost_WarnsAndSendsNothing()
         {
-            Ui.Run( () =>
-            {
-                var listener = new TcpListener( IPAddress.Loopback, 0 );
-                listener.Start();
-                Form1 form = Ui.Show();
-                var seen = Send( form, 2, "", ( (IPEndPoint)listener.LocalEndpoint ).Port, true, 1, 1, true, "x" );
-
-                Assert.Equal( new[] { "指定未完" }, seen );
-                Assert.False( listener.Pending() );
-                listener.Stop();
-                form.Dispose();
-            } );
+            var sent = Exchange( 2, "", true, 1, 1, true, "x" );
+            Assert.Equal( new[] { "指定未完" }, sent.Seen );
+            Assert.Null( sent.Received );
         }
 
         [Fact]
@@ -109,7 +94,7 @@ namespace ActionCS.Tests
             {
                 var listener = new TcpListener( IPAddress.Loopback, 0 );
                 listener.Start();
-                int port = ( (IPEndPoint)listener.LocalEndpoint ).Port;
+                int port = Port( listener );
                 listener.Stop();
                 Form1 form = Ui.Show();
                 var seen = Send( form, 1, "127.0.0.1", port, false, 0, 0, true, "x" );
@@ -131,7 +116,7 @@ namespace ActionCS.Tests
                 Ui.Set( form, "m_CmdAutoExitFlg", true );
                 Ui.Set( form, "m_ExitDelay", 1 );
                 var watch = Stopwatch.StartNew();
-                Send( form, 2, "127.0.0.1", ( (IPEndPoint)listener.LocalEndpoint ).Port, false, 0, 0, true, "x" );
+                Send( form, 2, "127.0.0.1", Port( listener ), false, 0, 0, true, "x" );
 
                 Assert.True( watch.ElapsedMilliseconds >= 2000, watch.ElapsedMilliseconds + " ms" );
                 Assert.False( form.Visible );
@@ -149,7 +134,7 @@ namespace ActionCS.Tests
             Ui.Run( () =>
             {
                 Form1 form = Ui.Show();
-                Fill( form, 2, "127.0.0.1", ( (IPEndPoint)listener.LocalEndpoint ).Port, false, 0, 0, true, "自動送信" );
+                Fill( form, 2, "127.0.0.1", Port( listener ), false, 0, 0, true, "自動送信" );
                 Assert.Equal( 0, Ui.Call( form, "ActnWrite", actn ) );
                 form.Dispose();
             } );
