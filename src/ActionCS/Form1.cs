@@ -1183,12 +1183,12 @@ namespace ActionCS
                             Proc.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Minimized;
                             break;
 
-                        case 3:
-                            Proc.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-                            break;
-
                         case 2:
                             Proc.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Maximized;
+                            break;
+
+                        case 3:
+                            Proc.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
                             break;
 
                         default:
