@@ -24,14 +24,7 @@ namespace ActionCS.Tests
         static Form1 Filled( int mode )
         {
             Form1 form = Ui.Show();
-            Ui.Get<RadioButton>( form, mode == 1 ? "raSendSelect1" : "raSendSelect2" ).Checked = true;
-            Ui.Get<TextBox>( form, "txHostName" ).Text = "receiver-" + mode;
-            Ui.Get<NumericUpDown>( form, "nuPortNum" ).Value = 5000 + mode;
-            Ui.Get<CheckBox>( form, "ckReqDocument" ).Checked = mode == 1;
-            Ui.Get<NumericUpDown>( form, "nuDocNum" ).Value = 40 + mode;
-            Ui.Get<NumericUpDown>( form, "nuToolNum" ).Value = mode;
-            Ui.Get<CheckBox>( form, "ckReqMessage" ).Checked = mode == 2;
-            Ui.Get<TextBox>( form, "txMessage" ).Text = "定義ファイル " + mode;
+            Ui.Fill( form, mode, "receiver-" + mode, 5000 + mode, mode == 1, 40 + mode, mode, mode == 2, "定義ファイル " + mode );
             Ui.Get<TextBox>( form, "txMemo" ).Text = "覚書\r\n" + mode;
             return form;
         }

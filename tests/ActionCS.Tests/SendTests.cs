@@ -11,24 +11,11 @@ namespace ActionCS.Tests
 {
     public class SendTests
     {
-        // Fills Form1's controls as a user would.
-        static void Fill( Form1 form, int mode, string host, int port, bool document, int docnum, int toolnum, bool message, string text )
-        {
-            Ui.Get<RadioButton>( form, mode == 1 ? "raSendSelect1" : "raSendSelect2" ).Checked = true;
-            Ui.Get<TextBox>( form, "txHostName" ).Text = host;
-            Ui.Get<NumericUpDown>( form, "nuPortNum" ).Value = port;
-            Ui.Get<CheckBox>( form, "ckReqDocument" ).Checked = document;
-            Ui.Get<NumericUpDown>( form, "nuDocNum" ).Value = docnum;
-            Ui.Get<NumericUpDown>( form, "nuToolNum" ).Value = toolnum;
-            Ui.Get<CheckBox>( form, "ckReqMessage" ).Checked = message;
-            Ui.Get<TextBox>( form, "txMessage" ).Text = text;
-        }
-
         // Fills the form, sends with 送信, and returns the dialogs seen.
         static List<string> Send( Form1 form, int mode, string host, int port,
             bool document, int docnum, int toolnum, bool message, string text )
         {
-            Fill( form, mode, host, port, document, docnum, toolnum, message, text );
+            Ui.Fill( form, mode, host, port, document, docnum, toolnum, message, text );
             return Ui.Dialogs( () => Ui.Get<Button>( form, "btSend" ).PerformClick() );
         }
 
@@ -134,7 +121,7 @@ namespace ActionCS.Tests
             Ui.Run( () =>
             {
                 Form1 form = Ui.Show();
-                Fill( form, 2, "127.0.0.1", Port( listener ), false, 0, 0, true, "自動送信" );
+                Ui.Fill( form, 2, "127.0.0.1", Port( listener ), false, 0, 0, true, "自動送信" );
                 Assert.Equal( 0, Ui.Call( form, "ActnWrite", actn ) );
                 form.Dispose();
             } );

@@ -47,12 +47,24 @@ namespace ActionCS.Tests
             return form;
         }
 
+        // Fills Form1's controls as a user would.
+        public static void Fill( Form1 form, int mode, string host, int port, bool document, int docnum, int toolnum, bool message, string text )
+        {
+            Ui.Get<RadioButton>( form, mode == 1 ? "raSendSelect1" : "raSendSelect2" ).Checked = true;
+            Ui.Get<TextBox>( form, "txHostName" ).Text = host;
+            Ui.Get<NumericUpDown>( form, "nuPortNum" ).Value = port;
+            Ui.Get<CheckBox>( form, "ckReqDocument" ).Checked = document;
+            Ui.Get<NumericUpDown>( form, "nuDocNum" ).Value = docnum;
+            Ui.Get<NumericUpDown>( form, "nuToolNum" ).Value = toolnum;
+            Ui.Get<CheckBox>( form, "ckReqMessage" ).Checked = message;
+            Ui.Get<TextBox>( form, "txMessage" ).Text = text;
+        }
+
         // Runs act; each form that opens meanwhile is handed to handle (or just closed) and
         // its caption recorded.
         public static List<string> Dialogs( Action act, Action<Form> handle = null )
         {
-            var before = new List<Form>();
-            foreach ( Form f in Application.OpenForms ) { before.Add( f ); }
+            var before = new List<Form>( GetOpen() );
             var seen = new List<string>();
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += ( s, e ) =>
