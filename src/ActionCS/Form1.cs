@@ -896,10 +896,8 @@ namespace ActionCS
                 }
                 if ( ret == DialogResult.Yes )
                 {
+                    // Save As clears the flag only when the write succeeds.
                     ActnSaveAs();
-                    // The flag is cleared even when the Save As dialog was cancelled, so the
-                    // changes are not offered again.
-                    m_UpdateFlg = false;
                 }
             }
 
@@ -958,17 +956,15 @@ namespace ActionCS
         // 上書き保存
         private void meSave_Click( object sender, EventArgs e )
         {
+            // The flag is cleared only when the save succeeded.
             if ( m_ActnPath.Length > 0 )
             {
-                ActnWrite( m_ActnPath );
+                if ( ActnWrite( m_ActnPath ) == 0 ) { m_UpdateFlg = false; }
             }
             else
             {
                 ActnSaveAs();
             }
-
-            // The flag is cleared whether or not the save succeeded.
-            m_UpdateFlg = false;
         }
 
         private void raSendSelect2_Click(object sender, EventArgs e)
@@ -1052,13 +1048,11 @@ namespace ActionCS
                 {
                     if ( m_ActnPath.Length > 0 )
                     {
-                        ActnWrite( m_ActnPath );
-                        m_UpdateFlg = false;
+                        if ( ActnWrite( m_ActnPath ) == 0 ) { m_UpdateFlg = false; }
                     }
                     else
                     {
                         ActnSaveAs();
-                        m_UpdateFlg = false;
                     }
                 }
             }

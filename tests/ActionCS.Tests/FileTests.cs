@@ -95,6 +95,31 @@ namespace ActionCS.Tests
         }
 
         [Fact]
+        public void CancelledOrFailedSave_KeepsTheChangesUnsaved()
+        {
+            Ui.Run( () =>
+            {
+                Form1 form = Ui.Show();
+                Ui.Get<TextBox>( form, "txMemo" ).Text = "unsaved";
+                // Yes to the save prompt, then the Save As and open dialogs cancelled
+                System.Action<Form> yesThenCancel = dlg => { if ( dlg.Text == "確認" ) { dlg.DialogResult = DialogResult.Yes; } else { dlg.Close(); } };
+                Assert.Equal( 3, Ui.Dialogs( () => Ui.Get<ToolStripMenuItem>( form, "meOpen" ).PerformClick(), yesThenCancel ).Count );
+                Assert.True( Ui.Get<bool>( form, "m_UpdateFlg" ) );
+
+                // a dropped file that is not there, after the same answers
+                var drop = new DragEventArgs( new DataObject( DataFormats.FileDrop, new[] { "/missing.actn" } ), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy );
+                Assert.Equal( 2, Ui.Dialogs( () => Ui.Call( form, "Form1_DragDrop", form, drop ), yesThenCancel ).Count );
+                Assert.True( Ui.Get<bool>( form, "m_UpdateFlg" ) );
+
+                // 上書き保存 into a folder that does not exist
+                Ui.Set( form, "m_ActnPath", "/missing/saved.actn" );
+                Assert.Equal( new[] { "エラー" }, Ui.Dialogs( () => Ui.Get<ToolStripMenuItem>( form, "meSave" ).PerformClick() ) );
+                Assert.True( Ui.Get<bool>( form, "m_UpdateFlg" ) );
+                form.Dispose();
+            } );
+        }
+
+        [Fact]
         public void Exit_WritesTheWindowPositionToActionCfg()
         {
             Ui.Run( () =>
