@@ -132,10 +132,10 @@ namespace ActionCS
 			int l = ipHostEntry.AddressList.Length;
 			for ( int i=0; i<l; i++ ) {
 				IPAddress ipAddress = ipHostEntry.AddressList[i];
-				if ( ipAddress.ToString().Length <= 15 ) {
+				if ( ipAddress.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork ) {
 					m_HostAddress = ipAddress.ToString();
 				} else {
-					// Only the first longer address is kept, as the fallback when no short one
+					// Only the first other (IPv6) address is kept, as the fallback when no IPv4 one
 					// exists.
 					if ( addressOther.Length == 0 ) {
 						addressOther = ipAddress.ToString();

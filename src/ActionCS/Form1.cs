@@ -515,9 +515,9 @@ namespace ActionCS
                 else if ( str.Length > 3 && str.Substring(0,3).ToLower() == "/e=" )
                 {
                     // 終了するまでの遅れ秒を記録する
-                    int delay = System.Convert.ToInt32( str.Substring(3) );
-                    // A negative delay is ignored, and auto-exit is not turned on by it.
-                    if ( delay >= 0 )
+                    int delay;
+                    // A negative or non-numeric delay is ignored, and auto-exit is not turned on by it.
+                    if ( int.TryParse( str.Substring(3), out delay ) && delay >= 0 )
                     {
                         m_ExitDelay         = delay;
                         m_CmdAutoExitFlg   = true;
