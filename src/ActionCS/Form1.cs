@@ -601,14 +601,13 @@ namespace ActionCS
                 {
                     str = "内容が更新されています。保存しますか?";
                 }
-                // Yes and No give no Cancel, so closing always continues after this prompt.
+                // No closes without saving. Yes closes only when the save succeeds.
                 DialogResult ret = MessageBox.Show( str, "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Question );
                 if ( ret == System.Windows.Forms.DialogResult.Yes )
                 {
                     if ( m_ActnPath.Length > 0 )
                     {
-                        ActnWrite( m_ActnPath );
-                        m_UpdateFlg = false;
+                        if ( ActnWrite( m_ActnPath ) == 0 ) { m_UpdateFlg = false; }
                     }
                     else
                     {
@@ -616,6 +615,8 @@ namespace ActionCS
                         // succeeds.
                         ActnSaveAs();
                     }
+                    // A failed or cancelled save keeps the window open with its changes.
+                    e.Cancel = m_UpdateFlg;
                 }
             }
         }

@@ -115,6 +115,11 @@ namespace ActionCS.Tests
                 Ui.Set( form, "m_ActnPath", "/missing/saved.actn" );
                 Assert.Equal( new[] { "エラー" }, Ui.Dialogs( () => Ui.Get<ToolStripMenuItem>( form, "meSave" ).PerformClick() ) );
                 Assert.True( Ui.Get<bool>( form, "m_UpdateFlg" ) );
+
+                // closing with Yes to the same failing write keeps the window and its changes
+                Assert.Equal( new[] { "確認", "エラー" }, Ui.Dialogs( () => form.Close(), yesThenCancel ) );
+                Assert.False( form.IsDisposed );
+                Assert.True( Ui.Get<bool>( form, "m_UpdateFlg" ) );
                 form.Dispose();
             } );
         }
