@@ -1038,7 +1038,7 @@ namespace ActionCS
                 {
                     // A path is shown in the prompt only when the contents came from, or were
                     // saved to, a file.
-                    str = str = string.Format( "内容が更新されています。保存しますか?\r\n{0}", m_ActnPath );
+                    str = string.Format( "内容が更新されています。保存しますか?\r\n{0}", m_ActnPath );
                 }
                 else
                 {
