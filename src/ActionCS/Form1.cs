@@ -941,17 +941,17 @@ namespace ActionCS
         // 環境設定を行う
         private void meConfigSetup_Click( object sender, EventArgs e )
         {
-            CKankyouDlg dig = new CKankyouDlg();
+            CKankyouDlg dlg = new CKankyouDlg();
 
             // フォーム座標
-            dig.LeftPos = this.Left;
+            dlg.LeftPos = this.Left;
             // The settings dialog is placed 52 pixels below the form's top edge.
-            dig.TopPos  = this.Top + 52;
+            dlg.TopPos  = this.Top + 52;
 
             // 環境設定
-            dig.kankyou = kankyou;
+            dlg.kankyou = kankyou;
 
-            dig.ShowDialog();
+            dlg.ShowDialog();
         }
 
         // 上書き保存
