@@ -116,7 +116,6 @@ namespace ActionCS
 		// コンストラクタ
 		public CKankyou()
 		{
-			string addressMult = "";
 			string addressOther = "";
 
 			// IPアドレスの取得
@@ -141,11 +140,6 @@ namespace ActionCS
 						addressOther = ipAddress.ToString();
 					}
 				}
-				if ( i!=0) {
-					addressMult += " / ";
-				}
-				// addressMult joins every address with " / " but is not used after the loop.
-				addressMult += ipAddress.ToString();
 			}
 			if ( m_HostAddress.Length == 0 ) {
 				m_HostAddress = addressOther;
